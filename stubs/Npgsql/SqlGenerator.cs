@@ -22,7 +22,7 @@ namespace Npgsql
 
         private static readonly NpgsqlProviderManifest Manifest = new NpgsqlProviderManifest();
 
-        // A group-by's group variable stands for its input variable.
+        // Variables that stand for another: a group-by's group variable, a projection's variable over a sort.
         private readonly Dictionary<string, string> _aliases = new Dictionary<string, string>();
 
         public static string Generate(DbCommandTree tree)
@@ -40,14 +40,13 @@ namespace Npgsql
             {
                 var columns = string.Join(", ", insert.SetClauses.Cast<DbSetClause>().Select(s => Quote(((DbPropertyExpression)s.Property).Property.Name)));
                 var values = string.Join(", ", insert.SetClauses.Cast<DbSetClause>().Select(s => generator.Sql(s.Value)));
-                return "INSERT INTO " + target + (insert.SetClauses.Any() ? " (" + columns + ") VALUES (" + values + ")" : " DEFAULT VALUES")
-                    + generator.Returning(insert.Returning);
+                return "INSERT INTO " + target + " (" + columns + ") VALUES (" + values + ")" + generator.Returning(insert.Returning);
             }
             var update = tree as DbUpdateCommandTree;
             if (update != null)
             {
                 var sets = update.SetClauses.Cast<DbSetClause>().Select(s => Quote(((DbPropertyExpression)s.Property).Property.Name) + " = " + generator.Sql(s.Value));
-                return "UPDATE " + target + " SET " + string.Join(", ", sets) + " WHERE " + generator.Sql(update.Predicate) + generator.Returning(update.Returning);
+                return "UPDATE " + target + " SET " + string.Join(", ", sets) + " WHERE " + generator.Sql(update.Predicate);
             }
             return "DELETE FROM " + target + " WHERE " + generator.Sql(((DbDeleteCommandTree)tree).Predicate);
         }
