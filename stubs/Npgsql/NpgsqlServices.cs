@@ -28,7 +28,7 @@ namespace Npgsql
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken)
         {
-            return new NpgsqlProviderManifest();
+            return NpgsqlProviderManifest.Instance;
         }
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
@@ -77,7 +77,9 @@ namespace Npgsql
     // The store types of ProviderManifest.xml: int4, text, varchar(n), timestamp, bytea and bool.
     internal sealed class NpgsqlProviderManifest : DbXmlEnabledProviderManifest
     {
-        public NpgsqlProviderManifest()
+        public static readonly NpgsqlProviderManifest Instance = new NpgsqlProviderManifest();
+
+        private NpgsqlProviderManifest()
             : base(XmlReader.Create(typeof(NpgsqlProviderManifest).Assembly.GetManifestResourceStream("Stubs.Npgsql.ProviderManifest.xml")))
         {
         }

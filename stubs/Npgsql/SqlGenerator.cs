@@ -20,8 +20,6 @@ namespace Npgsql
             { DbExpressionKind.And, "AND" }, { DbExpressionKind.Or, "OR" },
         };
 
-        private static readonly NpgsqlProviderManifest Manifest = new NpgsqlProviderManifest();
-
         // Variables that stand for another: a group-by's group variable, a projection's variable over a sort.
         private readonly Dictionary<string, string> _aliases = new Dictionary<string, string>();
 
@@ -82,7 +80,7 @@ namespace Npgsql
 
         private static string StoreType(TypeUsage type)
         {
-            return Manifest.GetStoreType(type).EdmType.Name;
+            return NpgsqlProviderManifest.Instance.GetStoreType(type).EdmType.Name;
         }
 
         private static EdmType ElementType(TypeUsage collection)
