@@ -32,6 +32,7 @@ public class DatabaseTests : IClassFixture<DatabaseFixture>
             Assert.Equal("Brewers Feature Challenger", stallion.Name);
             Assert.Equal("Petra Voorbeeld", stallion.Owner.Name);
             Assert.Equal("Voorbeeldstal", stallion.Station.Name);
+            Assert.Equal(new[] { "51.90025", "5.7451" }, new[] { stallion.Station.Latitude, stallion.Station.Longitude });
             Assert.Equal(1, context.Stallions.Count(s => s.Name == "SSF Velvetbucks Phaethon"));
         }
     }

@@ -36,8 +36,8 @@ namespace SyvaTra.Migrations
                     Faxnumber = "0123-456781",
                     Email = "info@voorbeeldstal.example",
                     Website = "www.voorbeeldstal.example",
-                    Latitude = "5.7451",
-                    Longitude = "51.90025"
+                    Latitude = "51.90025",
+                    Longitude = "5.7451"
                 }
             });
 
