@@ -1,11 +1,13 @@
 using System;
+using System.Data.Entity.Migrations;
 using System.Data.Entity.Validation;
 using System.Linq;
 using SyvaTra.Models;
 using SyvaTra.Models.Repositories;
 using Xunit;
 
-// Drops the test database and brings it up again through the initializer in App.config (migrations, then seed).
+// Drops the test database, migrates it to before Updates and links a studbook to a stallion there, then brings it up
+// through the initializer in App.config (the other migrations, then seed, which updates these rows: their Ids are 1).
 public class DatabaseFixture
 {
     public DatabaseFixture()
@@ -13,6 +15,19 @@ public class DatabaseFixture
         using (var context = new SyvaTraDbContext())
         {
             context.Database.Delete();
+            new DbMigrator(new DbMigrationsConfiguration<SyvaTraDbContext>
+            {
+                MigrationsAssembly = typeof(SyvaTraDbContext).Assembly,
+                MigrationsNamespace = "SyvaTra.Migrations",
+                ContextKey = "SyvaTra.Models.SyvaTraDbContext"
+            }).Update("201503221500000_UpdateModel");
+            var command = context.Database.Connection.CreateCommand();
+            command.CommandText = @"INSERT INTO dbo.""Addresses"" (""Name"") VALUES ('Eigenaar');
+                INSERT INTO dbo.""Stallions"" (""Name"", ""OwnerId"", ""StationId"") VALUES ('Hengst', 1, 1);
+                INSERT INTO dbo.""Studbooks"" (""Name"", ""Stallion_Id"") VALUES ('Stamboek', 1);";
+            context.Database.Connection.Open();
+            command.ExecuteNonQuery();
+            context.Database.Connection.Close();
             context.Database.Initialize(true);
         }
     }
@@ -33,6 +48,7 @@ public class DatabaseTests : IClassFixture<DatabaseFixture>
             Assert.Equal("Petra Voorbeeld", stallion.Owner.Name);
             Assert.Equal("Voorbeeldstal", stallion.Station.Name);
             Assert.Equal(new[] { "51.90025", "5.7451" }, new[] { stallion.Station.Latitude, stallion.Station.Longitude });
+            Assert.Equal("nmprs", stallion.Studbooks.Single().PageKey);
             Assert.Equal(1, context.Stallions.Count(s => s.Name == "SSF Velvetbucks Phaethon"));
         }
     }

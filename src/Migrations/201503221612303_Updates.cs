@@ -31,6 +31,7 @@ namespace SyvaTra.Migrations
             DropColumn("dbo.Stallions", "Key");
             DropColumn("dbo.Stallions", "MediumImage4");
             DropColumn("dbo.Studbooks", "Key");
+            Sql("INSERT INTO dbo.\"StudbookStallions\" (\"Studbook_Id\", \"Stallion_Id\") SELECT \"Id\", \"Stallion_Id\" FROM dbo.\"Studbooks\" WHERE \"Stallion_Id\" IS NOT NULL");
             DropColumn("dbo.Studbooks", "Stallion_Id");
         }
         

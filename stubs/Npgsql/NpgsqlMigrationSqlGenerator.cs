@@ -59,6 +59,8 @@ namespace Npgsql
                     return new[] { "CREATE " + (o.IsUnique ? "UNIQUE " : "") + "INDEX " + Index(o.Table, o.Name) + " ON " + Table(o.Table) + " (" + Columns(o.Columns) + ")" };
                 case DropIndexOperation o:
                     return new[] { "DROP INDEX IF EXISTS " + SqlGenerator.Quote(o.Table.Split('.')[0]) + "." + Index(o.Table, o.Name) };
+                case SqlOperation o:
+                    return new[] { o.Sql };
                 case HistoryOperation o:
                     return o.CommandTrees.Select(SqlGenerator.Generate);
                 default:
