@@ -1,4 +1,5 @@
 using System;
+using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Migrations;
 using System.Data.Entity.Validation;
 using System.Linq;
@@ -74,6 +75,11 @@ public class DatabaseTests : IClassFixture<DatabaseFixture>
             stored.Color = "Vos";
             repository.Update(stored);
             repository.SaveChanges();
+        }
+        using (var addresses = new Repository<Address>(new SyvaTraDbContext()))
+        {
+            addresses.Delete(1);
+            Assert.Throws<DbUpdateException>(() => addresses.SaveChanges());
         }
         using (var repository = new Repository<Stallion>(new SyvaTraDbContext()))
         {

@@ -61,8 +61,8 @@ namespace SyvaTra.Migrations
             CreateIndex("dbo.Stallions", "OwnerId");
             CreateIndex("dbo.Stallions", "StationId");
             CreateIndex("dbo.Studbooks", "Stallion_Id");
-            AddForeignKey("dbo.Stallions", "OwnerId", "dbo.Addresses", "Id", cascadeDelete: true);
-            AddForeignKey("dbo.Stallions", "StationId", "dbo.Addresses", "Id", cascadeDelete: true);
+            AddForeignKey("dbo.Stallions", "OwnerId", "dbo.Addresses", "Id");
+            AddForeignKey("dbo.Stallions", "StationId", "dbo.Addresses", "Id");
             AddForeignKey("dbo.Studbooks", "Stallion_Id", "dbo.Stallions", "Id");
             DropColumn("dbo.Stallions", "Breed");
             DropColumn("dbo.Stallions", "Sex");

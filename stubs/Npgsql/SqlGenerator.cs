@@ -127,6 +127,9 @@ namespace Npgsql
                     return "SELECT " + string.Join(", ", values.Zip(Names(ElementType(e.ResultType)), (v, n) => v + " AS " + Quote(n)))
                         + " FROM " + From(groupBy.Input.Expression, groupBy.Input.VariableName)
                         + (groupBy.Keys.Any() ? " GROUP BY " + string.Join(", ", groupBy.Keys.Select(Sql)) : "");
+                case DbExpressionKind.NewInstance:
+                    // A one-row table, such as an Any() selects from.
+                    return "SELECT " + Sql(((DbNewInstanceExpression)e).Arguments.Single());
                 default:
                     throw new NotSupportedException(e.ExpressionKind.ToString());
             }
