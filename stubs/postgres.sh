@@ -7,5 +7,9 @@ if ! dpkg -s postgresql >/dev/null 2>&1; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
 fi
 version=$(ls /etc/postgresql | sort -n | tail -1)
-pg_ctlcluster "$version" main status >/dev/null || pg_ctlcluster "$version" main start
+# A server that a stopped session leaves behind may still look alive while it shuts down: wait until one answers.
+for attempt in 1 2 3 4 5 6 7 8 9 10; do
+  pg_isready -q && break
+  pg_ctlcluster "$version" main start || sleep 1
+done
 su postgres -c "psql -qc \"ALTER USER postgres PASSWORD 'syvatra'\""
