@@ -1,21 +1,46 @@
-using System.Data.Entity;
-using System.Web.Mvc;
+using Microsoft.AspNet.Identity.EntityFramework;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Claims;
-using System.Threading.Tasks;
-using Microsoft.AspNet.Identity;
-using Microsoft.AspNet.Identity.EntityFramework;
+
 
 namespace SyvaTra.Models
 {
-    public class ApplicationUser : IdentityUser
+    public class Address
     {
+        public int Id { get; set; }
 
-        public async Task<ClaimsIdentity> GenerateUserIdentityAsync(UserManager<ApplicationUser> manager)
-        {
-            // Let op dat de authenticationType overeen moet komen met degene die is gedefinieerd in CookieAuthenticationOptions.AuthenticationType
-            var userIdentity = await manager.CreateIdentityAsync(this, DefaultAuthenticationTypes.ApplicationCookie);
-            return userIdentity;
+        public string DisplayNameSelectbox {
+            get {
+                return Name + " (" + City + ")";
+            }
         }
+        [DataType(DataType.ImageUrl)]
+        public string Logo { get; set; }
+
+        public string City { get; set; }
+        public string Country { get; set; }
+
+        [DataType(DataType.EmailAddress)]
+        public string Email { get; set; }
+
+        public string Faxnumber { get; set; }
+
+        public string Latitude { get; set; }
+
+        public string Longitude { get; set; }
+
+        public string Mobilenumber { get; set; }
+
+        [Required]
+        public string Name { get; set; }
+
+        public string Phonenumber { get; set; }
+
+        public string Postalcode { get; set; }
+
+        public string Street { get; set; }
+        [DataType(DataType.Url)]
+        public string Website { get; set; }
     }
 }
